@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading.Tasks;
+using JetBrains.Annotations;
+using Newtonsoft.Json;
+using WooCommerceNET;
+
+namespace valmebex.WooCommerceNET.Subscriptions.v1
+{
+  public class WcObjectEx : global::WooCommerceNET.WooCommerce.v1.WCObject
+  {
+    public WcObjectEx([NotNull] RestAPI api) : base(api) { }
+
+    /// <exception cref="JsonReaderException"/>
+    [NotNull, ItemCanBeNull, MustUseReturnValue]
+    public async Task<Subscription[]> GetSubscriptionsByCustomer(long customerId, [CanBeNull] Dictionary<string, string> parms = null)
+    {
+      // A caller's dictionary is reused and changed in place, so passing one that already holds
+      // "customer" makes Add throw ArgumentException.
+      parms = parms ?? new Dictionary<string, string>(1);
+      // Invariant culture keeps the id free of locale digit grouping or symbols in the query.
+      parms.Add("customer", customerId.ToString(CultureInfo.InvariantCulture));
+
+      var response = await API.SendHttpClientRequest<string>("subscriptions", RequestMethod.GET, string.Empty, parms).ConfigureAwait(false);
+      var result = deserialize<Subscription[]>(response);
+
+      return result;
+    }
+
+    [CanBeNull, Pure]
+    private T deserialize<T>([CanBeNull] string json)
+    {
+      // Dates in the reply are read with the client's own format string, so both sides must agree
+      // on it.
+      var settings = new JsonSerializerSettings {
+        DateFormatString = API.DateTimeFormat
+      };
+
+      var result = JsonConvert.DeserializeObject<T>(json, settings);
+      return result;
+    }
+  }
+}
