@@ -19,5 +19,8 @@ public class WcObjectExTests
 
     var found = Assert.Single(await shop.GetSubscriptionsByCustomer(7, parms));
     Assert.Equal(new DateTime(2027, 1, 5), found.end_date);
+    found = Assert.Single(await shop.GetSubscriptionsByCustomer(8, parms));
+    Assert.Null(found.end_date);
+    Assert.Single(parms);
   }
 }

@@ -15,11 +15,10 @@ namespace valmebex.WooCommerceNET.Subscriptions.v1
     [NotNull, ItemCanBeNull, MustUseReturnValue]
     public async Task<Subscription[]> GetSubscriptionsByCustomer(long customerId, [CanBeNull] Dictionary<string, string> parms = null)
     {
-      // A caller's dictionary is reused and changed in place, so passing one that already holds
-      // "customer" makes Add throw ArgumentException.
-      parms = parms ?? new Dictionary<string, string>(1);
+      // A copy carries "customer", so the caller's dictionary stays as it was.
+      parms = parms == null ? new Dictionary<string, string>(1) : new Dictionary<string, string>(parms);
       // Invariant culture keeps the id free of locale digit grouping or symbols in the query.
-      parms.Add("customer", customerId.ToString(CultureInfo.InvariantCulture));
+      parms["customer"] = customerId.ToString(CultureInfo.InvariantCulture);
 
       var response = await API.SendHttpClientRequest<string>("subscriptions", RequestMethod.GET, string.Empty, parms).ConfigureAwait(false);
       var result = deserialize<Subscription[]>(response);
