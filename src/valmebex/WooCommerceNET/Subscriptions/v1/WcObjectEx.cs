@@ -21,9 +21,7 @@ namespace valmebex.WooCommerceNET.Subscriptions.v1
       parms["customer"] = customerId.ToString(CultureInfo.InvariantCulture);
 
       var response = await API.SendHttpClientRequest<string>("subscriptions", RequestMethod.GET, string.Empty, parms).ConfigureAwait(false);
-      var result = deserialize<Subscription[]>(response);
-
-      return result;
+      return deserialize<Subscription[]>(response);
     }
 
     [CanBeNull, Pure]
@@ -35,8 +33,7 @@ namespace valmebex.WooCommerceNET.Subscriptions.v1
         DateFormatString = API.DateTimeFormat
       };
 
-      var result = JsonConvert.DeserializeObject<T>(json, settings);
-      return result;
+      return JsonConvert.DeserializeObject<T>(json, settings);
     }
   }
 }
